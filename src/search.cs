@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -169,6 +170,36 @@ namespace library_mang
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
            
+        }
+
+        /// <summary>
+        /// Finds the books of department op whose id is the number in textBox1 (radioButton1) or
+        /// whose name holds the text of textBox2 in any case (radioButton2). The text is compared
+        /// here, never put into the filter.
+        /// </summary>
+        private void sear_Click(object sender, EventArgs e)
+        {
+            int id = 0;
+            string text = (radioButton1.Checked ? textBox1.Text : textBox2.Text).Trim();
+            if (!radioButton1.Checked && !radioButton2.Checked)
+            {
+                MessageBox.Show("Choose to search by book ID or by book name.");
+                return;
+            }
+            if (text == "" || (radioButton1.Checked && !int.TryParse(text, out id)))
+            {
+                MessageBox.Show(text == "" ? "Enter what to search for." : "The book ID must be a number.");
+                return;
+            }
+            string found = "";
+            foreach (DataRow row in LibraryData.Load().Tables["books"].Select("dept = " + op, "id"))
+            {
+                if (radioButton1.Checked ? (int)row["id"] == id : row["name"].ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    found += row["id"] + "  " + row["name"] + "  " + row["author"] + "\n";
+                }
+            }
+            MessageBox.Show(found == "" ? "No book found." : found);
         }
 
         /// <summary>
