@@ -72,6 +72,7 @@ namespace library_mang
             viewbooks view = new viewbooks(this);
             this.Hide();
             view.ShowDialog();
+            view.Dispose();
         }
 
         private void issue_Click(object sender, EventArgs e)
@@ -79,6 +80,7 @@ namespace library_mang
             issue_book issue1 = new issue_book(this);
             this.Hide();
             issue1.ShowDialog();
+            issue1.Dispose();
         }
     }
 }

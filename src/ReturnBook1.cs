@@ -153,6 +153,7 @@ namespace library_mang
             // ShowDialog blocks until ReturnBook closes, and nothing here shows this form again
             // afterwards.
             b.ShowDialog();
+            b.Dispose();
 
         }
 
@@ -167,6 +168,7 @@ namespace library_mang
             ReturnBook b = new ReturnBook(2,this);
             this.Hide();
             b.ShowDialog();
+            b.Dispose();
         }
 
         private void ec_Click(object sender, EventArgs e)
@@ -174,6 +176,7 @@ namespace library_mang
             ReturnBook b = new ReturnBook(3,this);
             this.Hide();
             b.ShowDialog();
+            b.Dispose();
         }
 
         private void civil_Click(object sender, EventArgs e)
@@ -181,6 +184,7 @@ namespace library_mang
             ReturnBook b = new ReturnBook(4,this);
             this.Hide();
             b.ShowDialog();
+            b.Dispose();
         }
 
         private void mech_Click(object sender, EventArgs e)
@@ -188,6 +192,7 @@ namespace library_mang
             ReturnBook b = new ReturnBook(5,this);
             this.Hide();
             b.ShowDialog();
+            b.Dispose();
         }
 
         private void first_year_Click(object sender, EventArgs e)
@@ -195,6 +200,7 @@ namespace library_mang
             ReturnBook b = new ReturnBook(6,this);
             this.Hide();
             b.ShowDialog();
+            b.Dispose();
         }
     }
 }

@@ -93,6 +93,7 @@ namespace library_mang
             search find = new search(code, this);
             this.Hide();
             find.ShowDialog();
+            find.Dispose();
         }
 
         private void back1_Click(object sender, EventArgs e)

@@ -135,6 +135,7 @@ namespace library_mang
             IssueBook new1 = new IssueBook(this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
         private void issue_book_Load(object sender, EventArgs e)
         {
@@ -148,6 +149,7 @@ namespace library_mang
             ReIssueBook re_issue = new ReIssueBook(this);
               this.Hide();
               re_issue.ShowDialog();
+              re_issue.Dispose();
         }
 
         private void returnbook_Click(object sender, EventArgs e)
@@ -155,6 +157,7 @@ namespace library_mang
             ReturnBook1 ret = new ReturnBook1(this);
             this.Hide();
             ret.ShowDialog();
+            ret.Dispose();
         }
 
         private void viewissue_Click(object sender, EventArgs e)
@@ -162,6 +165,7 @@ namespace library_mang
             ViewIssueBooks vconst = new ViewIssueBooks(this);
             this.Hide();
             vconst.ShowDialog();
+            vconst.Dispose();
         }
 
         /// <summary>

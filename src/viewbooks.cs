@@ -166,6 +166,7 @@ namespace library_mang
             bit_buklist new1 = new bit_buklist(1,this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
 
         private void EE_Click(object sender, EventArgs e)
@@ -173,6 +174,7 @@ namespace library_mang
             bit_buklist new1 = new bit_buklist(2, this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
 
         private void ec_Click(object sender, EventArgs e)
@@ -180,6 +182,7 @@ namespace library_mang
             bit_buklist new1 = new bit_buklist(3, this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
 
         private void civil_Click(object sender, EventArgs e)
@@ -187,6 +190,7 @@ namespace library_mang
             bit_buklist new1 = new bit_buklist(4, this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
 
         /// <summary>
@@ -197,6 +201,7 @@ namespace library_mang
             bit_buklist new1 = new bit_buklist(5, this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
 
         private void first_year_Click(object sender, EventArgs e)
@@ -204,6 +209,7 @@ namespace library_mang
             bit_buklist new1 = new bit_buklist(6, this);
             this.Hide();
             new1.ShowDialog();
+            new1.Dispose();
         }
     }
 }
