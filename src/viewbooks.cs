@@ -11,10 +11,7 @@ namespace library_mang
     /// </summary>
     public class viewbooks : Form
     {
-        /// <summary>
-        /// The names are swapped here: back is the Back button and back1 is the form to return to.
-        /// </summary>
-        private Button back;
+        private Button back1;
         private Button bit;
         private Button EE;
         private Button ec;
@@ -22,12 +19,12 @@ namespace library_mang
         private Button button4;
         private Button first_year;
         private Container components;
-        private Form back1;
+        private Form back;
 
         public viewbooks(Form frm)
         {
             InitializeComponent();
-            back1 = frm;
+            back = frm;
         }
         public viewbooks()
         {
@@ -45,7 +42,7 @@ namespace library_mang
 
         private void InitializeComponent()
         {
-            this.back = new Button();
+            this.back1 = new Button();
             this.bit = new Button();
             this.EE = new Button();
             this.ec = new Button();
@@ -54,15 +51,15 @@ namespace library_mang
             this.first_year = new Button();
             this.SuspendLayout();
             // 
-            // back
+            // back1
             // 
-            this.back.Location = new Point(34, 28);
-            this.back.Name = "back";
-            this.back.Size = new Size(75, 23);
-            this.back.TabIndex = 0;
-            this.back.Text = "Back";
-            this.back.UseVisualStyleBackColor = true;
-            this.back.Click += new EventHandler(this.back_Click);
+            this.back1.Location = new Point(34, 28);
+            this.back1.Name = "back1";
+            this.back1.Size = new Size(75, 23);
+            this.back1.TabIndex = 0;
+            this.back1.Text = "Back";
+            this.back1.UseVisualStyleBackColor = true;
+            this.back1.Click += new EventHandler(this.back1_Click);
             // 
             // bit
             // 
@@ -136,7 +133,7 @@ namespace library_mang
             this.Controls.Add(this.ec);
             this.Controls.Add(this.EE);
             this.Controls.Add(this.bit);
-            this.Controls.Add(this.back);
+            this.Controls.Add(this.back1);
             this.Name = "viewbooks";
             this.Text = "viewbooks";
             this.Load += new EventHandler(this.viewbooks_Load);
@@ -149,13 +146,13 @@ namespace library_mang
         }
 
         /// <summary>
-        /// back1 is set only by the Form constructor. After the parameterless one it is null and
+        /// back is set only by the Form constructor. After the parameterless one it is null and
         /// this line throws.
         /// </summary>
-        private void back_Click(object sender, EventArgs e)
+        private void back1_Click(object sender, EventArgs e)
         {
             this.Close();
-            back1.Show();
+            back.Show();
         }
 
         /// <summary>

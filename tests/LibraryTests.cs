@@ -89,7 +89,7 @@ public class LibraryTests
         List<Type> seen = new List<Type>();
         Drive(menu,
             () => Click(menu, "viewbook"),
-            () => { seen.Add(Top<viewbooks>().GetType()); Assert.False(menu.Visible); Click(Top<viewbooks>(), "back"); },
+            () => { seen.Add(Top<viewbooks>().GetType()); Assert.False(menu.Visible); Click(Top<viewbooks>(), "back1"); },
             () => { Assert.True(menu.Visible); Click(menu, "issue"); },
             () => { seen.Add(Top<issue_book>().GetType()); Assert.NotNull(Top<issue_book>().BackgroundImage); Click(Top<issue_book>(), "back1"); },
             () => Assert.True(menu.Visible));
