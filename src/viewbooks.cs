@@ -16,7 +16,7 @@ namespace library_mang
         private Button EE;
         private Button ec;
         private Button civil;
-        private Button button4;
+        private Button mech;
         private Button first_year;
         private Container components;
         private Form back;
@@ -47,7 +47,7 @@ namespace library_mang
             this.EE = new Button();
             this.ec = new Button();
             this.civil = new Button();
-            this.button4 = new Button();
+            this.mech = new Button();
             this.first_year = new Button();
             this.SuspendLayout();
             // 
@@ -101,15 +101,15 @@ namespace library_mang
             this.civil.UseVisualStyleBackColor = true;
             this.civil.Click += new EventHandler(this.civil_Click);
             // 
-            // button4
+            // mech
             // 
-            this.button4.Location = new Point(487, 214);
-            this.button4.Name = "button4";
-            this.button4.Size = new Size(101, 23);
-            this.button4.TabIndex = 1;
-            this.button4.Text = "MECHANICAL";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new EventHandler(this.button4_Click);
+            this.mech.Location = new Point(487, 214);
+            this.mech.Name = "mech";
+            this.mech.Size = new Size(101, 23);
+            this.mech.TabIndex = 1;
+            this.mech.Text = "MECHANICAL";
+            this.mech.UseVisualStyleBackColor = true;
+            this.mech.Click += new EventHandler(this.mech_Click);
             // 
             // first_year
             // 
@@ -128,7 +128,7 @@ namespace library_mang
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(737, 421);
             this.Controls.Add(this.first_year);
-            this.Controls.Add(this.button4);
+            this.Controls.Add(this.mech);
             this.Controls.Add(this.civil);
             this.Controls.Add(this.ec);
             this.Controls.Add(this.EE);
@@ -191,9 +191,9 @@ namespace library_mang
         }
 
         /// <summary>
-        /// button4 is the MECHANICAL button, so it passes code 5.
+        /// mech is the MECHANICAL button, so it passes code 5.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        private void mech_Click(object sender, EventArgs e)
         {
             bit_buklist new1 = new bit_buklist(5, this);
             this.Hide();

@@ -101,7 +101,7 @@ public class LibraryTests
     {
         viewbooks view = new viewbooks(new Form());
         DataTable books = LibraryData.Load().Tables["books"];
-        string[] buttons = { "bit", "EE", "ec", "civil", "button4", "first_year" };
+        string[] buttons = { "bit", "EE", "ec", "civil", "mech", "first_year" };
         List<Action> steps = new List<Action>();
         for (int code = 1; code <= 6; code++)
         {
