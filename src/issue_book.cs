@@ -11,7 +11,7 @@ namespace library_mang
     /// </summary>
     public class issue_book : Form
     {
-        private Button button1;
+        private Button issuebook;
         private Button reissue;
         private Button viewissue;
         private Button returnbook;
@@ -41,24 +41,24 @@ namespace library_mang
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(issue_book));
-            this.button1 = new Button();
+            this.issuebook = new Button();
             this.reissue = new Button();
             this.viewissue = new Button();
             this.returnbook = new Button();
             this.back1 = new Button();
             this.SuspendLayout();
             // 
-            // button1
+            // issuebook
             // 
-            this.button1.BackColor = SystemColors.ActiveCaption;
-            this.button1.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new Point(43, 154);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(115, 35);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Issue Book";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.issuebook.BackColor = SystemColors.ActiveCaption;
+            this.issuebook.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.issuebook.Location = new Point(43, 154);
+            this.issuebook.Name = "issuebook";
+            this.issuebook.Size = new Size(115, 35);
+            this.issuebook.TabIndex = 0;
+            this.issuebook.Text = "Issue Book";
+            this.issuebook.UseVisualStyleBackColor = false;
+            this.issuebook.Click += new EventHandler(this.issuebook_Click);
             // 
             // reissue
             // 
@@ -70,7 +70,7 @@ namespace library_mang
             this.reissue.TabIndex = 1;
             this.reissue.Text = "Re-Issue Book";
             this.reissue.UseVisualStyleBackColor = false;
-            this.reissue.Click += new EventHandler(this.button2_Click);
+            this.reissue.Click += new EventHandler(this.reissue_Click);
             // 
             // viewissue
             // 
@@ -118,7 +118,7 @@ namespace library_mang
             this.Controls.Add(this.returnbook);
             this.Controls.Add(this.viewissue);
             this.Controls.Add(this.reissue);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.issuebook);
             this.Name = "issue_book";
             this.Text = "issue_book";
             this.Load += new EventHandler(this.issue_book_Load);
@@ -130,7 +130,7 @@ namespace library_mang
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void issuebook_Click(object sender, EventArgs e)
         {
             IssueBook new1 = new IssueBook(this);
             this.Hide();
@@ -141,10 +141,7 @@ namespace library_mang
         {
             
         }
-        /// <summary>
-        /// This handles the reissue button despite its name.
-        /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void reissue_Click(object sender, EventArgs e)
         {
             ReIssueBook re_issue = new ReIssueBook(this);
               this.Hide();

@@ -163,7 +163,7 @@ public class LibraryTests
         List<string> messages = new List<string>();
         Action read = () => messages.Add(Message());
         Drive(menu,
-            () => Click(menu, "button1"),
+            () => Click(menu, "issuebook"),
             () => { Type(Top<IssueBook>(), "textBox1", "201"); Click(Top<IssueBook>(), "issue"); },
             read,
             () => { Type(Top<IssueBook>(), "textBox2", "Asha"); Click(Top<IssueBook>(), "issue"); },
