@@ -24,12 +24,12 @@ namespace library_mang
         /// <summary>
         /// The integer code from the caller, stored unchanged.
         /// </summary>
-        private int op;
+        private int code;
 
         public search(int i,Form frm)
         {
             InitializeComponent();
-            op = i;
+            code = i;
             back = frm;
         }
         public search()
@@ -173,7 +173,7 @@ namespace library_mang
         }
 
         /// <summary>
-        /// Finds the books of department op whose id is the number in textBox1 (radioButton1) or
+        /// Finds the books of department code whose id is the number in textBox1 (radioButton1) or
         /// whose name holds the text of textBox2 in any case (radioButton2). The text is compared
         /// here, never put into the filter.
         /// </summary>
@@ -192,7 +192,7 @@ namespace library_mang
                 return;
             }
             string found = "";
-            foreach (DataRow row in LibraryData.Load().Tables["books"].Select("dept = " + op, "id"))
+            foreach (DataRow row in LibraryData.Load().Tables["books"].Select("dept = " + code, "id"))
             {
                 if (radioButton1.Checked ? (int)row["id"] == id : row["name"].ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
